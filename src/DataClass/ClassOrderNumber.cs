@@ -1,0 +1,98 @@
+using System;
+using System.Data;
+using System.Linq;
+
+namespace enforceLawSystem.DataClass
+{
+    class ClassOrderNumber
+    {
+        /// <summary>
+        /// Column 0 holds the prefix and column 1 the current number. There is one row per wenShu
+        /// record of the department, in wenShuID order, and at most 100 rows.
+        /// </summary>
+        public static string[,] strOrderNumber = new string[100, 2];
+
+        /// <summary>
+        /// 根据顺序号名称获得数据库中存储的最后编号
+        /// </summary>
+        public static string getLastOrderNumber(string orderNumberName)
+        {
+            string sLastOrderNumber = "select lastOrderNumber from orderNumber where orderNumberName = '" + escapeSqlValue(orderNumberName) +
+                "' and departmentID = '" + escapeSqlValue(classUser._departmentID) + "'";
+            ClassDBHelper dBHelper = new ClassDBHelper();
+            DataTable dtLastOrderNumber = dBHelper.getDataTabelWithSQL(sLastOrderNumber);
+            if (dtLastOrderNumber.Rows.Count > 0)
+            {
+                return dtLastOrderNumber.Rows[0]["lastOrderNumber"].ToString();
+            }
+            else
+            {
+                // When no row is found this returns a message instead of a digit string, so the
+                // Convert.ToInt32 call in getUsefulOrderNumberBaseOnLastOrderNumber throws
+                // FormatException.
+                return "获取顺序号出错";
+            }
+        }
+
+        public static string getUsefulOrderNumberBaseOnLastOrderNumber(string orderNumberName,
+            string tarGetDBTabelName, string targetDBFieldName)
+        {
+            int iOrderNumber = Convert.ToInt32(getLastOrderNumber(orderNumberName));
+            string sSQLOrderNumber = "select " + targetDBFieldName + " from " + tarGetDBTabelName + " where DBFieldName = '" +  iOrderNumber +
+                    "' and departmentID = '" + escapeSqlValue(classUser._departmentID) + "'";
+
+            aboutDB objAboutDB = new aboutDB();
+
+            // The search counts up from the stored last number until no target row matches. For
+            // example, if the last number is 12 and 12 and 13 are taken, it returns 14. If 12 is
+            // free, 12 itself is returned.
+            while (objAboutDB.checkFiledIsExistWithStrSql(sSQLOrderNumber))
+            {
+                iOrderNumber ++;
+                sSQLOrderNumber = "select " + targetDBFieldName + " from " + tarGetDBTabelName + " where DBFieldName = '" + iOrderNumber +
+                    "' and departmentID = '" + escapeSqlValue(classUser._departmentID) + "'";
+            }
+
+            return iOrderNumber.ToString();
+        }
+
+        /// <summary>
+        /// 客户端获得本部门全部文书的前缀编号和顺序编号，
+        /// 形成数据矩阵strOrderNumber[100, 2]
+        /// </summary>
+        public static void getAllOrderNumber()
+        {
+            string sqlStrOrderNumber = "select frontOrderNumber,orderNumber from wenShu where departmentID = '"
+                + escapeSqlValue(classUser._departmentID) + "' order by wenShuID";
+            ClassDBHelper dbHelper = new ClassDBHelper();
+            DataTable dtOrderNumer = dbHelper.getDataTabelWithSQL(sqlStrOrderNumber);
+            // A department with more than 100 wenShu rows makes the write below throw
+            // IndexOutOfRangeException.
+            for (int i = 0; i < dtOrderNumer.Rows.Count; i++)
+            {
+                strOrderNumber[i, 0] = dtOrderNumer.Rows[i]["frontOrderNumber"].ToString();
+                strOrderNumber[i, 1] = dtOrderNumer.Rows[i]["orderNumber"].ToString();
+            }
+        }
+
+        public static bool updateOrderNumber(int iRow, int iValue)
+        {
+            // The cached value changes even when the update below affects no row.
+            strOrderNumber[iRow, 1] = iValue.ToString();
+
+            // iRow is used both as the array row index and as the wenShuID.
+            string sqlStrOrderNumber = "update wenShu set orderNumber = '" + iValue + "' where wenShuID = "
+                + iRow + " and departmentID = '" + escapeSqlValue(classUser._departmentID) + "'";
+            ClassDBHelper dbHelper = new ClassDBHelper();
+            bool eff = dbHelper.executeWithSQL(sqlStrOrderNumber, true);
+            return eff;
+        }
+
+        private static string escapeSqlValue(string value)
+        {
+            // Single quotes are doubled so the value stays inside its SQL string literal, for
+            // example O'Neil becomes O''Neil. Null is returned unchanged.
+            return value == null ? null : value.Replace("'", "''");
+        }
+    }
+}
