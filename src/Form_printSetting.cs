@@ -141,10 +141,10 @@ namespace enforceLawSystem
             }
             else
             {
-                enforceLawSystem.DataClass.MyClass001 mc = new DataClass.MyClass001();
+                enforceLawSystem.DataClass.ClassDBHelper db = new DataClass.ClassDBHelper();
                 string execStr = "update setting set value1 = '" + textBox_printSettingLeft.Text.Trim().Replace("'", "''") +
                     "', value2 = '" + textBox_printSettingRight.Text.Trim().Replace("'", "''") + "' where type_name = 'printSetting'";
-                mc.executeSQL(execStr);
+                db.executeWithSQL(execStr, true);
 
                 Form_main.fPrintSettingLeft = fOffsetLeft;
                 Form_main.fPrintSettingRight = fOffsetRight;

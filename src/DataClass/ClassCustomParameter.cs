@@ -321,6 +321,28 @@ namespace enforceLawSystem.DataClass
             return strOld;
         }
 
+        /// <summary>
+        /// strCustomParameter中各参数的行号
+        /// </summary>
+        public enum ParameterOrder
+        {
+            zheng_wen_wen_zi = 1,
+            che_pai_hao_ma = 12,
+            che_pai_yan_se = 13,
+            XingMing = 15,
+            ZhengJianHaoMa = 16,
+            LianXiDianHua = 17,
+            GongSiMingCheng = 18,
+            LianXiDiZhi = 19,
+            WeiFaXingWeiRenXingBie = 20,
+            WeiFaXingWeiRenYuWeiFaXingWeiRenZhiJianDeGuanXi = 21,
+            zhi_fa_zhe_you = 22,
+            zheng_zhi_fa_zheng_jian_hao = 23,
+            xie_zheng_zhi_fa_zhe_you = 24,
+            xie_zheng_zhi_fa_zheng_jian_hao = 25,
+            zhi_fa_di_dian = 53
+        }
+
 
 
 
