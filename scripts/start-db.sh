@@ -17,7 +17,8 @@ fi
 if ! mariadb-admin --socket="$sock" ping >/dev/null 2>&1; then
   mariadbd --no-defaults --user="$(whoami)" --datadir="$data" --socket="$sock" --pid-file="$run/mysqld.pid" \
     --bind-address=127.0.0.1 --port="$mariadb_port" --lower-case-table-names=1 \
-    --character-set-server=utf8mb4 --collation-server=utf8mb4_unicode_ci --log-error="$run/mysqld.log" &
+    --character-set-server=utf8mb4 --collation-server=utf8mb4_unicode_ci --log-error="$run/mysqld.log" \
+    --sql-mode=STRICT_TRANS_TABLES,ERROR_FOR_DIVISION_BY_ZERO,NO_ENGINE_SUBSTITUTION,NO_BACKSLASH_ESCAPES > "$run/mysqld.out" 2>&1 &
   for _ in $(seq 60); do mariadb-admin --socket="$sock" ping >/dev/null 2>&1 && break; sleep 1; done
 fi
 if ! mariadb --socket="$sock" -uroot -e 'USE enforcelaw' 2>/dev/null; then

@@ -443,7 +443,7 @@ namespace enforceLawSystem.WenShu
                 this.textBoxPartyPhone2.Text = "\\";
 
                 this.textBoxPartyLeader.Text = "\\";
-                this.textBoxpartyIDNumber.Text = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[16, 1];
+                this.textBoxpartyIDNumber.Text = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[9, 1];
                 this.textBoxPartySex.Text = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[7, 1];
             }
             else

@@ -203,7 +203,8 @@ namespace TdsServer
         /// <summary>A pooled connection taken up again: the MariaDB session starts afresh.</summary>
         void ResetSession(TokenWriter w)
         {
-            db.ResetConnectionAsync().GetAwaiter().GetResult();
+            db.Close();
+            db.Open();
             var env = new TokenWriter();
             env.Byte(18); env.Byte(0); env.Byte(0);
             w.EnvChange(env);
@@ -345,8 +346,12 @@ namespace TdsServer
             {
                 using (var cmd = new MySqlCommand(sql, db))
                 {
-                    if (parameters != null)
+                    if (parameters != null && parameters.Count > 0)
+                    {
+                        // Bound on the server, so no value is escaped into text (the server keeps backslashes literal).
                         foreach (var p in parameters) cmd.Parameters.AddWithValue(p.Key, p.Value ?? DBNull.Value);
+                        cmd.Prepare();
+                    }
                     using (var reader = cmd.ExecuteReader())
                     {
                         bool results = false;
