@@ -186,16 +186,16 @@ namespace TdsServer
             ack.Bytes(new byte[] { 0x74, 0x00, 0x00, 0x04 });
             ack.BVarChar("MariaDB TDS front");
             ack.Bytes(new byte[] { 15, 0, 0, 0 });
-            w.Byte(0xAD); w.UShort(ack.Length); w.Bytes(ack.ToArray());
+            w.Token(0xAD, ack);
             var env = new TokenWriter();
             env.Byte(1); env.BVarChar(database); env.BVarChar("");
-            w.EnvChange(env);
+            w.Token(0xE3, env);
             env = new TokenWriter();
             env.Byte(7); env.Byte(5); env.Bytes(Collation); env.Byte(0);
-            w.EnvChange(env);
+            w.Token(0xE3, env);
             env = new TokenWriter();
             env.Byte(4); env.BVarChar(PacketSize.ToString()); env.BVarChar(PacketSize.ToString());
-            w.EnvChange(env);
+            w.Token(0xE3, env);
             w.Done(Done, 0, 0, 0);
             return true;
         }
@@ -207,7 +207,7 @@ namespace TdsServer
             db.Open();
             var env = new TokenWriter();
             env.Byte(18); env.Byte(0); env.Byte(0);
-            w.EnvChange(env);
+            w.Token(0xE3, env);
         }
 
         static int SkipHeaders(byte[] m)
@@ -452,9 +452,10 @@ namespace TdsServer
             Int(0);
         }
 
-        public void EnvChange(TokenWriter body)
+        /// <summary>A token of variable length: its type, the body's length, the body.</summary>
+        public void Token(byte type, TokenWriter body)
         {
-            Byte(0xE3);
+            Byte(type);
             UShort(body.Length);
             Bytes(body.ToArray());
         }
@@ -470,9 +471,7 @@ namespace TdsServer
             body.BVarChar("");
             body.BVarChar("");
             body.Int(1);
-            Byte(0xAA);
-            UShort(body.Length);
-            Bytes(body.ToArray());
+            Token(0xAA, body);
         }
 
         public void Done(byte token, ushort status, ushort command, long rows)
