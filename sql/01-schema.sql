@@ -40,6 +40,13 @@ CREATE TABLE wenShu (
   departmentID VARCHAR(50)
 );
 
+CREATE TABLE orderNumber (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  orderNumberName VARCHAR(100),
+  lastOrderNumber VARCHAR(50),
+  departmentID VARCHAR(50)
+);
+
 CREATE TABLE operationNote (
   id INT AUTO_INCREMENT PRIMARY KEY,
   operateType VARCHAR(100),

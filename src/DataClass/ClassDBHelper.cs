@@ -381,6 +381,9 @@ namespace enforceLawSystem.DataClass
         public string[,] putIntoArray(string strSQL, string fieldA, string fieldB)
         {
             DataSet ds = getDataSetWithSQL(strSQL, "temp");
+            // A failed query has already been shown to the user; it gives an empty array.
+            if (ds == null)
+                return new string[0, 2];
             DataTable dt = ds.Tables["temp"];
             string[,] myArray = new string[dt.Rows.Count, 2];
             for (int i = 0; i < dt.Rows.Count; i++)
@@ -546,13 +549,18 @@ namespace enforceLawSystem.DataClass
         public int ExecuteWithStoredProcess(DbCommand cmd)
         {
             // Opens the command's own connection directly instead of using ConnOpen. Errors are
-            // not caught here and reach the caller.
+            // not caught here and reach the caller, after the connection is closed.
             cmd.Connection.Open();
-            // ExecuteNonQuery fills output and return-value parameters. Read them with
-            // GetParameter after this call returns.
-            int returnValue = cmd.ExecuteNonQuery();
-            cmd.Connection.Close();
-            return returnValue;
+            try
+            {
+                // ExecuteNonQuery fills output and return-value parameters. Read them with
+                // GetParameter after this call returns.
+                return cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                cmd.Connection.Close();
+            }
         }
         #endregion
 

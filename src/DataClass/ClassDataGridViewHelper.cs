@@ -219,10 +219,13 @@ namespace enforceLawSystem.DataClass
                 if (e.RowIndex >= 0)
                 {
                     // Clears the selection first so the clicked row ends up as the only selected
-                    // row. Row-based actions then act on it, and CurrentCell is moved to match.
+                    // row. Row-based actions then act on it, and CurrentCell is moved to match. A
+                    // ColumnIndex of -1 means the row header was clicked; the row's first visible
+                    // cell becomes current then.
                     dgv.ClearSelection();
                     dgv.Rows[e.RowIndex].Selected = true;
-                    dgv.CurrentCell = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                    int iColumn = e.ColumnIndex >= 0 ? e.ColumnIndex : dgv.Rows[e.RowIndex].Cells.Cast<DataGridViewCell>().First(c => c.Visible).ColumnIndex;
+                    dgv.CurrentCell = dgv.Rows[e.RowIndex].Cells[iColumn];
                 }
             }
         }

@@ -31,9 +31,10 @@ namespace enforceLawSystem.DataClass
             // quotes keeps the ID inside the quoted literal.
             string strSql = "select * from department where DepartmentID = '" + ("" + classUser._departmentID).Replace("'", "''") + "'";
             ClassDBHelper db = new ClassDBHelper();
+            DbDataReader myReader = null;
             try
             {
-                DbDataReader myReader = db.getDataReaderWithSQL(strSql);
+                myReader = db.getDataReaderWithSQL(strSql);
                 if (myReader.HasRows)
                 {
                     // Only the first matching row is read; any further rows are ignored.
@@ -51,7 +52,6 @@ namespace enforceLawSystem.DataClass
                     strOrderType = myReader["orderType"].ToString().Trim();
                     strPostCode = myReader["postCode"].ToString().Trim();
                     strAddressOfWeiZhangChuLi = myReader["addressOfWeiZhangChuLi"].ToString().Trim();
-                    myReader.Close();
                 }
                 else
                 {
@@ -69,6 +69,12 @@ namespace enforceLawSystem.DataClass
                 MessageBox.Show("系统错误：" + ex.ToString(), "系统错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
 
+            }
+            finally
+            {
+                // Closing the reader also closes its connection, on every path.
+                if (myReader != null)
+                    myReader.Close();
             }
         }
 

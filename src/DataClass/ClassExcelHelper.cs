@@ -462,7 +462,15 @@ namespace enforceLawSystem.DataClass
 				label.Visible = true;
 				// Disabled during the export and re-enabled on both exits below.
 				dataGridView1.Enabled = false;
-				Microsoft.Office.Interop.Excel.Application application = new ApplicationClass();
+				// Creating the instance throws when Excel is missing or fails to start.
+				Microsoft.Office.Interop.Excel.Application application = null;
+				try
+				{
+					application = new ApplicationClass();
+				}
+				catch
+				{
+				}
 				if (application == null)
 				{
 					progressBar.Dispose();
@@ -541,7 +549,16 @@ namespace enforceLawSystem.DataClass
 			ClassExcelHelper.conn_excel = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + strFilePath + ";Extended Properties='Excel 8.0;HDR=Yes;IMEX=1';");
 			ClassExcelHelper.conn_excel.Open();
 			OleDbCommand oleDbCommand = new OleDbCommand(strSQL, ClassExcelHelper.conn_excel);
-			return oleDbCommand.ExecuteReader(CommandBehavior.CloseConnection);
+			try
+			{
+				return oleDbCommand.ExecuteReader(CommandBehavior.CloseConnection);
+			}
+			catch
+			{
+				// No reader takes the connection over, so it is closed here.
+				ClassExcelHelper.conn_excel.Close();
+				throw;
+			}
 		}
 
 		/// <summary>
@@ -638,15 +655,17 @@ namespace enforceLawSystem.DataClass
 						// types match, the value returned depends on getFiledValueWithSQL. Single
 						// quotes are doubled to stay inside the SQL literal.
 						string licenseTypeID = aboutDB.getFiledValueWithSQL("select licenseTypeID from licenseType where licenseTypeDescribe like '%" + dataReaderFromExcel[3].ToString().Trim().Replace("'", "''") + "%'");
-						// An empty expiry cell is stored as 1800-01-01. Non-empty text must parse
-						// as a date; otherwise Convert.ToDateTime throws and the exception leaves
-						// this method. The date is embedded using the current culture's
-						// DateTime.ToString format. Both timestamps come from the database's
-						// getdate().
-						string insertSql = "insert into personnel (cardID,name,licenseID1,licenseTypeID1,licenseEffectEnd1,itemInsertTime,itemLastEditTime) values ('" + dataReaderFromExcel[0].ToString().Trim().Replace("'", "''") + "','" + dataReaderFromExcel[1].ToString().Trim().Replace("'", "''") + "','" + dataReaderFromExcel[2].ToString().Trim().Replace("'", "''") + "','" + licenseTypeID + "','" + ((dataReaderFromExcel[4].ToString().Trim() != "") ? Convert.ToDateTime(dataReaderFromExcel[4].ToString().Trim()).Date : new DateTime(1800, 1, 1)) + "',getdate(),getdate())";
+						// An empty expiry cell is stored as 1800-01-01. Non-empty text that does
+						// not parse as a date makes the row fail like a failed insert. The date is
+						// embedded using the current culture's DateTime.ToString format. Both
+						// timestamps come from the database's getdate().
+						string strEffectEnd = dataReaderFromExcel[4].ToString().Trim();
+						DateTime dateEffectEnd = new DateTime(1800, 1, 1);
+						bool isDate = strEffectEnd == "" || DateTime.TryParse(strEffectEnd, out dateEffectEnd);
+						string insertSql = "insert into personnel (cardID,name,licenseID1,licenseTypeID1,licenseEffectEnd1,itemInsertTime,itemLastEditTime) values ('" + dataReaderFromExcel[0].ToString().Trim().Replace("'", "''") + "','" + dataReaderFromExcel[1].ToString().Trim().Replace("'", "''") + "','" + dataReaderFromExcel[2].ToString().Trim().Replace("'", "''") + "','" + licenseTypeID + "','" + dateEffectEnd.Date + "',getdate(),getdate())";
 						// A failed insert does not stop the import. It is only counted as not
 						// imported and logged by card ID.
-						if (dBHelper.executeWithSQL(insertSql, false))
+						if (isDate && dBHelper.executeWithSQL(insertSql, false))
 						{
 							importedCount++;
 						}

@@ -265,6 +265,7 @@ namespace enforceLawSystem.DataClass
             //最后设置标签的坐标点让它显示在panel的中间位置
             barText.Left = panel.Left + (panel.Width - barText.Width) / 2;
             barText.Top = panel.Top + (panel.Height - barText.Height) / 2;
+            waitForm.Show();
 
         }
         #endregion
@@ -293,7 +294,7 @@ namespace enforceLawSystem.DataClass
                     if (char.IsNumber(e.KeyChar))
                     {
                         if (TextBox1.SelectionStart > 0)
-                            if (char.IsLetter(TextBox1.Text.Trim()[TextBox1.SelectionStart - 1]))
+                            if (char.IsLetter(TextBox1.Text[TextBox1.SelectionStart - 1]))
                                 e.KeyChar = '\0';
                     }
                     else
@@ -305,7 +306,7 @@ namespace enforceLawSystem.DataClass
                             else
                             {
                                 if (TextBox1.Text.Trim().Length > 0)
-                                    if (char.IsLetter(TextBox1.Text.Trim()[TextBox1.SelectionStart - 1]))
+                                    if (char.IsLetter(TextBox1.Text[TextBox1.SelectionStart - 1]))
                                         e.KeyChar = '\0';
                             }
                         }

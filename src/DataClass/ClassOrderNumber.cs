@@ -7,8 +7,8 @@ namespace enforceLawSystem.DataClass
     class ClassOrderNumber
     {
         /// <summary>
-        /// Column 0 holds the prefix and column 1 the current number. There is one row per wenShu
-        /// record of the department, in wenShuID order, and at most 100 rows.
+        /// Column 0 holds the prefix and column 1 the current number. Each wenShu record of the
+        /// department is held in the row whose index is its wenShuID, which must be below 100.
         /// </summary>
         public static string[,] strOrderNumber = new string[100, 2];
 
@@ -27,9 +27,8 @@ namespace enforceLawSystem.DataClass
             }
             else
             {
-                // When no row is found this returns a message instead of a digit string, so the
-                // Convert.ToInt32 call in getUsefulOrderNumberBaseOnLastOrderNumber throws
-                // FormatException.
+                // When no row is found this returns a message instead of a digit string;
+                // getUsefulOrderNumberBaseOnLastOrderNumber hands that message back unchanged.
                 return "获取顺序号出错";
             }
         }
@@ -37,8 +36,11 @@ namespace enforceLawSystem.DataClass
         public static string getUsefulOrderNumberBaseOnLastOrderNumber(string orderNumberName,
             string tarGetDBTabelName, string targetDBFieldName)
         {
-            int iOrderNumber = Convert.ToInt32(getLastOrderNumber(orderNumberName));
-            string sSQLOrderNumber = "select " + targetDBFieldName + " from " + tarGetDBTabelName + " where DBFieldName = '" +  iOrderNumber +
+            string strLastOrderNumber = getLastOrderNumber(orderNumberName);
+            int iOrderNumber;
+            if (!int.TryParse(strLastOrderNumber, out iOrderNumber))
+                return strLastOrderNumber;
+            string sSQLOrderNumber = "select " + targetDBFieldName + " from " + tarGetDBTabelName + " where " + targetDBFieldName + " = '" +  iOrderNumber +
                     "' and departmentID = '" + escapeSqlValue(classUser._departmentID) + "'";
 
             aboutDB objAboutDB = new aboutDB();
@@ -49,7 +51,7 @@ namespace enforceLawSystem.DataClass
             while (objAboutDB.checkFiledIsExistWithStrSql(sSQLOrderNumber))
             {
                 iOrderNumber ++;
-                sSQLOrderNumber = "select " + targetDBFieldName + " from " + tarGetDBTabelName + " where DBFieldName = '" + iOrderNumber +
+                sSQLOrderNumber = "select " + targetDBFieldName + " from " + tarGetDBTabelName + " where " + targetDBFieldName + " = '" + iOrderNumber +
                     "' and departmentID = '" + escapeSqlValue(classUser._departmentID) + "'";
             }
 
@@ -62,16 +64,16 @@ namespace enforceLawSystem.DataClass
         /// </summary>
         public static void getAllOrderNumber()
         {
-            string sqlStrOrderNumber = "select frontOrderNumber,orderNumber from wenShu where departmentID = '"
+            string sqlStrOrderNumber = "select wenShuID,frontOrderNumber,orderNumber from wenShu where departmentID = '"
                 + escapeSqlValue(classUser._departmentID) + "' order by wenShuID";
             ClassDBHelper dbHelper = new ClassDBHelper();
             DataTable dtOrderNumer = dbHelper.getDataTabelWithSQL(sqlStrOrderNumber);
-            // A department with more than 100 wenShu rows makes the write below throw
-            // IndexOutOfRangeException.
+            // A wenShuID of 100 or more makes the write below throw IndexOutOfRangeException.
             for (int i = 0; i < dtOrderNumer.Rows.Count; i++)
             {
-                strOrderNumber[i, 0] = dtOrderNumer.Rows[i]["frontOrderNumber"].ToString();
-                strOrderNumber[i, 1] = dtOrderNumer.Rows[i]["orderNumber"].ToString();
+                int iWenShuID = Convert.ToInt32(dtOrderNumer.Rows[i]["wenShuID"]);
+                strOrderNumber[iWenShuID, 0] = dtOrderNumer.Rows[i]["frontOrderNumber"].ToString();
+                strOrderNumber[iWenShuID, 1] = dtOrderNumer.Rows[i]["orderNumber"].ToString();
             }
         }
 
@@ -80,7 +82,7 @@ namespace enforceLawSystem.DataClass
             // The cached value changes even when the update below affects no row.
             strOrderNumber[iRow, 1] = iValue.ToString();
 
-            // iRow is used both as the array row index and as the wenShuID.
+            // iRow is both the array row index and the wenShuID, as getAllOrderNumber fills them.
             string sqlStrOrderNumber = "update wenShu set orderNumber = '" + iValue + "' where wenShuID = "
                 + iRow + " and departmentID = '" + escapeSqlValue(classUser._departmentID) + "'";
             ClassDBHelper dbHelper = new ClassDBHelper();

@@ -66,7 +66,6 @@ namespace enforceLawSystem.DataClass
             {
                 MessageBox.Show("执行SQL语句失败，原因是：" + exc.Message, "提示",
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
-                cmd.Connection.Close();
             }
         }
     }

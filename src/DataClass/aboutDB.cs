@@ -128,6 +128,8 @@ namespace enforceLawSystem.DataClass
         /// </summary>
         public void writeComboBox(ComboBox combox, string strSQL, string displayMenberField, string valueMenberField, bool openAutoComplete)
         {
+            // A list set as DataSource by an earlier call must be let go before Items can change.
+            combox.DataSource = null;
             combox.Items.Clear();
             System.Data.DataTable myT = myDBHelper.getDataTabelWithSQL(strSQL);
             System.Data.DataTable dtb1 = new System.Data.DataTable();
@@ -162,6 +164,7 @@ namespace enforceLawSystem.DataClass
         /// </summary>
         public void writeComboBox(ComboBox combox, string strSQL, string displayMenberField,bool openAutoComplete)
         {
+            combox.DataSource = null;
             combox.Items.Clear();
             System.Data.DataTable myT = myDBHelper.getDataTabelWithSQL(strSQL);
             System.Data.DataTable dtb1 = new System.Data.DataTable();
@@ -191,6 +194,7 @@ namespace enforceLawSystem.DataClass
         /// </summary>
         public void writeComboBox(ComboBox combox, DataTable DataTable1, string displayMenberField, string valueMenberField, bool openAutoComplete)
         {
+            combox.DataSource = null;
             combox.Items.Clear();
             System.Data.DataTable dtb1 = new System.Data.DataTable();
             dtb1.Columns.Add(displayMenberField);
@@ -220,6 +224,7 @@ namespace enforceLawSystem.DataClass
         /// </summary>
         public void writeComboBox(ComboBox combox, DataTable DataTabel1, string displayMenberField,bool openAutoComplete)
         {
+            combox.DataSource = null;
             combox.Items.Clear();
             System.Data.DataTable dtb1 = new System.Data.DataTable();
             dtb1.Columns.Add(displayMenberField);

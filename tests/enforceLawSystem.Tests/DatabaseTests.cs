@@ -44,6 +44,16 @@ namespace enforceLawSystem.Tests
         }
 
         [Fact]
+        public void QueryTheDatabaseRejectsGivesAnEmptyArrayAfterTheMessage()
+        {
+            using (var closer = new Closer())
+            {
+                Assert.Empty(new ClassDBHelper().putIntoArray("select a,b from noSuchTable", "a", "b"));
+                Assert.Single(closer.Messages);
+            }
+        }
+
+        [Fact]
         public void ReaderReadsARow()
         {
             DbDataReader reader = new ClassDBHelper().getDataReaderWithSQL("select DepartmentAddress from department where DepartmentID = '450100'");
