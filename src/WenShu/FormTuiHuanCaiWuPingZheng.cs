@@ -957,7 +957,7 @@ namespace enforceLawSystem.WenShu
             // Both party field sets are passed, and the set that does not apply carries the
             // backslash mark from setPartyInfo. The return date goes in as a DateTime, the rest as
             // trimmed text.
-            bool check = classWordHelper1.printWordTuiHuanCaiWuPingZheng_GarneTia(
+            bool check = classWordHelper1.printWordTuiHuanCaiWuPingZheng(
 
 
                 this.textBoxPartyName.Text.Trim(),

@@ -63,7 +63,7 @@ namespace enforceLawSystem.Tests
             values[10] = Start;
             values[11] = "示范市停车场";
             values[12] = "当场退还";
-            Assert.True((bool)typeof(ClassWordHelper).GetMethod("printWordTuiHuanCaiWuPingZheng_GarneTia").Invoke(new ClassWordHelper(), values));
+            Assert.True((bool)typeof(ClassWordHelper).GetMethod("printWordTuiHuanCaiWuPingZheng").Invoke(new ClassWordHelper(), values));
             string[] printed = TestData.Printout("退还财物凭证.doc");
             Assert.Equal(new[] {
                 "Table1!R1C2\t张三", "Table1!R1C4\t男", "Table1!R2C2\t450100198601010011", "Table1!R2C4\t13800000001", "Table1!R3C2\t示范市江南路8号",
@@ -83,7 +83,7 @@ namespace enforceLawSystem.Tests
                 Assert.False(PrintRecord(false));
                 var values = new object[43];
                 for (int i = 0; i < 43; i++) values[i] = i == 10 ? (object)Start : "";
-                Assert.False((bool)typeof(ClassWordHelper).GetMethod("printWordTuiHuanCaiWuPingZheng_GarneTia").Invoke(new ClassWordHelper(), values));
+                Assert.False((bool)typeof(ClassWordHelper).GetMethod("printWordTuiHuanCaiWuPingZheng").Invoke(new ClassWordHelper(), values));
                 Assert.Equal(2, closer.Messages.Count);
                 Assert.StartsWith("打开电子表格出错", closer.Messages[0]);
                 Assert.StartsWith("打印文档出错", closer.Messages[1]);
