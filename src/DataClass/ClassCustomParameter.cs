@@ -326,9 +326,9 @@ namespace enforceLawSystem.DataClass
         /// </summary>
         public enum ParameterOrder
         {
-            zheng_wen_wen_zi = 1,
+            an_jian_shun_xu_hao = 1,
             che_pai_hao_ma = 12,
-            che_pai_yan_se = 13,
+            che_liang_lei_xing = 13,
             XingMing = 15,
             ZhengJianHaoMa = 16,
             LianXiDianHua = 17,

@@ -240,7 +240,7 @@ namespace enforceLawSystem.WenShu
             textBoxVehicleDriverPhone.Text = ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.LianXiDianHua, 1];
             textBoxVehicleDriverAddress.Text = ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.LianXiDiZhi, 1];
             textBoxVehicleID.Text = ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.che_pai_hao_ma, 1];
-            textBoxVehicleType.Text = ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.che_pai_yan_se, 1];
+            textBoxVehicleType.Text = ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.che_liang_lei_xing, 1];
         }
 
         /// <summary>
@@ -311,10 +311,10 @@ namespace enforceLawSystem.WenShu
 
             if (ClassDepartment.strOrderType == "统一")
             {
-                // Under unified numbering the number comes from parameter zheng_wen_wen_zi padded
+                // Under unified numbering the number comes from parameter an_jian_shun_xu_hao padded
                 // to 5 digits, e.g. "37" gives "00037". When intWenShuNUM is above zero, a 3-digit
                 // suffix of intWenShuNUM+1 is added, e.g. 2 gives "00037-003号".
-                string tmpOrderNumberStr = ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.zheng_wen_wen_zi, 1].PadLeft(5, '0');
+                string tmpOrderNumberStr = ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.an_jian_shun_xu_hao, 1].PadLeft(5, '0');
                 if (intWenShuNUM > 0)
                 {
                     returnStr = ClassOrderNumber.strOrderNumber[intRowOrderNunber, 0] + "〔" + ClassOrderNumber.strOrderNumber[0, 0] + "〕" + tmpOrderNumberStr + "-" + (intWenShuNUM + 1).ToString().PadLeft(3, '0') + "号";
