@@ -845,7 +845,7 @@ namespace enforceLawSystem.WenShu
 
             if (ClassDepartment.strOrderType == "统一")
             {
-                s = ClassCustomParameter.strCustomParameter[1, 1].PadLeft(5, '0').ToString();
+                s = ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.an_jian_shun_xu_hao, 1].PadLeft(5, '0').ToString();
 
                 strID = new string[6];
                 strID[0] = ClassOrderNumber.strOrderNumber[intRowOrderNunber, 0];

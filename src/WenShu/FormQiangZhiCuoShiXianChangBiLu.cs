@@ -143,21 +143,21 @@ namespace enforceLawSystem.WenShu
                     // dateTimePicker2 shows only hours and minutes.
                     dateTimePicker2.Value = this.dateTimePicker1.Value.AddMinutes(30);
 
-                    textBoxZhiFaDiDian.Text = ClassCustomParameter.strCustomParameter[53, 1];
-                    comboBoxZhiFa1.Text = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[22, 1];
-                    comboBoxZhiFa2.Text = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[24, 1];
-                    // The recorder defaults to the same person as officer 1, parameter 22.
-                    comboBoxZhiFa3.Text = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[22, 1];
-                    textBoxZhiFaID1.Text = ClassCustomParameter.strCustomParameter[23, 1];
-                    textBoxZhiFaID2.Text = ClassCustomParameter.strCustomParameter[25, 1];
+                    textBoxZhiFaDiDian.Text = ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.zhi_fa_di_dian, 1];
+                    comboBoxZhiFa1.Text = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.zhi_fa_zhe_you, 1];
+                    comboBoxZhiFa2.Text = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.xie_zheng_zhi_fa_zhe_you, 1];
+                    // The recorder defaults to the same person as officer 1, parameter zhi_fa_zhe_you.
+                    comboBoxZhiFa3.Text = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.zhi_fa_zhe_you, 1];
+                    textBoxZhiFaID1.Text = ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.zheng_zhi_fa_zheng_jian_hao, 1];
+                    textBoxZhiFaID2.Text = ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.xie_zheng_zhi_fa_zheng_jian_hao, 1];
 
                     // The sign-off labels mirror the names of officers 1 and 2.
                     labelZhiFa1.Text = comboBoxZhiFa1.Text;
                     labelZhiFa2.Text = comboBoxZhiFa2.Text;
 
-                    // The witness defaults to parameter 15, the same value setPartyInfo puts in
+                    // The witness defaults to parameter XingMing, the same value setPartyInfo puts in
                     // the party name box.
-                    this.textBoxXianCangRenYuan.Text = ClassCustomParameter.strCustomParameter[15, 1];
+                    this.textBoxXianCangRenYuan.Text = ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.XingMing, 1];
 
                     toolStripButton8.Enabled = true;
                     toolStripButton2.Enabled = false;
@@ -458,15 +458,15 @@ namespace enforceLawSystem.WenShu
             // Party fields come from the case's custom parameters and are not stored in this
             // table. They are disabled in the designer and never enabled, so they only reach the
             // printout.
-            textBoxVehicleDriver.Text = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[15, 1];
-            textBoxVehicleDriverSexes.Text = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[20, 1];
-            textBoxVehicleDriverIDNumber.Text = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[16, 1];
-            textBoxVehicleDriverRalationship.Text = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[21, 1];
-            textBoxVehicleDriverCompany.Text = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[18, 1];
-            textBoxVehicleDriverPhone.Text = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[17, 1];
-            textBoxVehicleDriverAddress.Text = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[19, 1];
-            textBoxVehicleID.Text = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[12, 1];
-            textBoxVehicleType.Text = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[13, 1];
+            textBoxVehicleDriver.Text = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.XingMing, 1];
+            textBoxVehicleDriverSexes.Text = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.WeiFaXingWeiRenXingBie, 1];
+            textBoxVehicleDriverIDNumber.Text = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.ZhengJianHaoMa, 1];
+            textBoxVehicleDriverRalationship.Text = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.WeiFaXingWeiRenYuWeiFaXingWeiRenZhiJianDeGuanXi, 1];
+            textBoxVehicleDriverCompany.Text = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.GongSiMingCheng, 1];
+            textBoxVehicleDriverPhone.Text = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.LianXiDianHua, 1];
+            textBoxVehicleDriverAddress.Text = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.LianXiDiZhi, 1];
+            textBoxVehicleID.Text = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.che_pai_hao_ma, 1];
+            textBoxVehicleType.Text = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.che_liang_lei_xing, 1];
         }
 
         /// <summary>
@@ -543,14 +543,14 @@ namespace enforceLawSystem.WenShu
         private string getWenShuIDWithOrderNumber()
         {
             // Builds the document number. In 统一 mode, with prefix P in the row, Y in row 0 column
-            // 0 and parameter [1,1] = "42", the result is "P〔Y〕00042号". With intWenShuNUM = 2 it
-            // is "P〔Y〕00042-003号". intRowOrderNunber must point at a valid row before this is
+            // 0 and parameter an_jian_shun_xu_hao = "42", the result is "P〔Y〕00042号". With
+            // intWenShuNUM = 2 it is "P〔Y〕00042-003号". intRowOrderNunber must point at a valid row before this is
             // called.
             string orderNumber;
             string couNumber;
             if (ClassDepartment.strOrderType == "统一")
             {
-                couNumber = ClassCustomParameter.strCustomParameter[1, 1].PadLeft(5, '0');
+                couNumber = ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.an_jian_shun_xu_hao, 1].PadLeft(5, '0');
                 if ((intWenShuNUM) > 0)
                 {
                     orderNumber = ClassOrderNumber.strOrderNumber[intRowOrderNunber, 0] + "〔"

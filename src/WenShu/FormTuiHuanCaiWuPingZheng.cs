@@ -589,7 +589,7 @@ namespace enforceLawSystem.WenShu
 
         /// <summary>
         /// Builds a number as prefix〔X〕NNNNN号, where prefix is column 0 of row intRowOrderNunber
-        /// and X is strOrderNumber[0, 0]. In "统一" mode the serial is custom parameter row 1 padded
+        /// and X is strOrderNumber[0, 0]. In "统一" mode the serial is parameter an_jian_shun_xu_hao padded
         /// to five digits. When documents already exist it gets a three-digit suffix of
         /// intWenShuNUM + 1, so "12" with intWenShuNUM 2 gives "00012-003". Otherwise the stored
         /// counter in column 1 is incremented: "41" gives intOrderNumber 42 and "00042".
@@ -601,7 +601,7 @@ namespace enforceLawSystem.WenShu
 
             if (enforceLawSystem.DataClass.ClassDepartment.strOrderType == "统一")
             {
-                strOrderNumber = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[1, 1].PadLeft(5, '0');
+                strOrderNumber = enforceLawSystem.DataClass.ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.an_jian_shun_xu_hao, 1].PadLeft(5, '0');
                 if (intWenShuNUM > 0)
                     strWenShuID = enforceLawSystem.DataClass.ClassOrderNumber.strOrderNumber[this.intRowOrderNunber, 0] + "〔" + enforceLawSystem.DataClass.ClassOrderNumber.strOrderNumber[0, 0] + "〕" + strOrderNumber + "-" + (this.intWenShuNUM + 1).ToString().PadLeft(3, '0') + "号";
                 else
@@ -727,11 +727,10 @@ namespace enforceLawSystem.WenShu
                     if (!this.getValueFromDB(this.strCaseReasonID))
                         this.setDefaultAnYou();
 
-                    // These overwrite the template's party and officer names with custom parameter
-                    // rows 15, 22 and 24.
-                    this.textBoxDangShiRen.Text = ClassCustomParameter.strCustomParameter[15, 1];
-                    this.comboBoxZhiFa1.Text = ClassCustomParameter.strCustomParameter[22, 1];
-                    this.comboBoxZhiFa2.Text = ClassCustomParameter.strCustomParameter[24, 1];
+                    // These overwrite the template's party and officer names with the case values.
+                    this.textBoxDangShiRen.Text = ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.XingMing, 1];
+                    this.comboBoxZhiFa1.Text = ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.zhi_fa_zhe_you, 1];
+                    this.comboBoxZhiFa2.Text = ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.xie_zheng_zhi_fa_zhe_you, 1];
 
                     #region ===============添加依据
                     // The basis points to the first matching decision document of this case.
