@@ -91,9 +91,7 @@ namespace enforceLawSystem.DataClass
 				{
 					throw new ArgumentException("索引超出范围");
 				}
-				// Boxed because the Interop indexer takes an object.
-				object obj = value;
-				this.WorkSheet1 = (this.WorkBook.Worksheets[obj] as Worksheet);
+				this.WorkSheet1 = (this.WorkBook.Worksheets[value] as Worksheet);
 			}
 		}
 
@@ -172,8 +170,7 @@ namespace enforceLawSystem.DataClass
 					this.WorkBook = this.ExcelApp.Workbooks.Open(fileName, this.oMissing, this.oMissing, this.oMissing, this.oMissing, this.oMissing, this.oMissing, this.oMissing, this.oMissing, this.oMissing, this.oMissing, this.oMissing, this.oMissing, this.oMissing, this.oMissing);
 					if (this.WorkBook.Worksheets.Count > 0)
 					{
-						object obj = 1;
-						this.WorkSheet1 = (this.WorkBook.Worksheets[obj] as Worksheet);
+						this.WorkSheet1 = (this.WorkBook.Worksheets[1] as Worksheet);
 					}
 					result = true;
 				}
@@ -219,8 +216,7 @@ namespace enforceLawSystem.DataClass
 		/// </summary>
 		public void Close(bool isSave)
 		{
-			object firstArg = isSave;
-			this.WorkBook.Close(firstArg, this.oMissing, this.oMissing);
+			this.WorkBook.Close(isSave, this.oMissing, this.oMissing);
 		}
 
 		public void SetRangeValue(string range, object value)
@@ -642,15 +638,7 @@ namespace enforceLawSystem.DataClass
 					while (dataReaderFromExcel.Read())
 					{
 						rowCount++;
-						RichTextBox progressTextBox = richTextBox;
-						object[] obj = new object[]
-						{
-							logText,
-							"\n 正在导入第",
-							rowCount,
-							"行数据。"
-						};
-						progressTextBox.Text = string.Concat(obj);
+						richTextBox.Text = logText + "\n 正在导入第" + rowCount + "行数据。";
 						// Matches the licence type by substring of its description. When several
 						// types match, the value returned depends on getFiledValueWithSQL. Single
 						// quotes are doubled to stay inside the SQL literal.
@@ -672,31 +660,12 @@ namespace enforceLawSystem.DataClass
 						else
 						{
 							// The card ID is logged as read, without trimming.
-							string previousText = logText;
-							logText = string.Concat(new object[]
-							{
-								previousText,
-								"\n导入身份证号为",
-								dataReaderFromExcel[0],
-								"的记录时出错。"
-							});
+							logText += "\n导入身份证号为" + dataReaderFromExcel[0] + "的记录时出错。";
 						}
 					}
-					RichTextBox resultTextBox = richTextBox;
-					object[] summary = new object[]
-					{
-						logText,
-						"\n",
-						DateTime.Now.TimeOfDay.ToString(),
-						"导入完毕，此次操作共导入Excel表格",
-						rowCount,
-						"行数据中的",
-						importedCount,
-						"行数据。"
-					};
 					// Reports rows read against rows inserted. For example, "10 ... 8" means 2
 					// inserts failed and are listed above.
-					resultTextBox.Text = string.Concat(summary);
+					richTextBox.Text = logText + "\n" + DateTime.Now.TimeOfDay.ToString() + "导入完毕，此次操作共导入Excel表格" + rowCount + "行数据中的" + importedCount + "行数据。";
 					dataReaderFromExcel.Close();
 					// Lets the user read the log and then close the window; the form is not closed
 					// here.
@@ -715,8 +684,7 @@ namespace enforceLawSystem.DataClass
 			bool result;
 			try
 			{
-				string fileName = ClassExcelHelper.strFileAddressLiAnShenPiBiao;
-				if (!this.OpenWorkbook(fileName))
+				if (!this.OpenWorkbook(ClassExcelHelper.strFileAddressLiAnShenPiBiao))
 				{
 					result = false;
 				}
@@ -773,8 +741,7 @@ namespace enforceLawSystem.DataClass
 			bool result;
 			try
 			{
-				string fileName = ClassExcelHelper.strFileAddressAnJianChuLiYiJianShu;
-				if (!this.OpenWorkbook(fileName))
+				if (!this.OpenWorkbook(ClassExcelHelper.strFileAddressAnJianChuLiYiJianShu))
 				{
 					result = false;
 				}
@@ -841,8 +808,7 @@ namespace enforceLawSystem.DataClass
 			bool result;
 			try
 			{
-				string fileName = ClassExcelHelper.strFileAddressAnJianChuLiYiJianShuPage1;
-				if (!this.OpenWorkbook(fileName))
+				if (!this.OpenWorkbook(ClassExcelHelper.strFileAddressAnJianChuLiYiJianShuPage1))
 				{
 					result = false;
 				}
@@ -904,8 +870,7 @@ namespace enforceLawSystem.DataClass
 			bool result;
 			try
 			{
-				string fileName = ClassExcelHelper.strFileAddressAnJianChuLiYiJianShuPage2;
-				if (!this.OpenWorkbook(fileName))
+				if (!this.OpenWorkbook(ClassExcelHelper.strFileAddressAnJianChuLiYiJianShuPage2))
 				{
 					result = false;
 				}
@@ -937,8 +902,7 @@ namespace enforceLawSystem.DataClass
 			bool result;
 			try
 			{
-				string fileName = ClassExcelHelper.strFileAddressWenShuSongDaHuiZheng;
-				if (!this.OpenWorkbook(fileName))
+				if (!this.OpenWorkbook(ClassExcelHelper.strFileAddressWenShuSongDaHuiZheng))
 				{
 					result = false;
 				}
@@ -986,8 +950,7 @@ namespace enforceLawSystem.DataClass
 			bool result;
 			try
 			{
-				string fileName = ClassExcelHelper.strFileAddressZhengJuDengJiBaoCunQingDan;
-				if (!this.OpenWorkbook(fileName))
+				if (!this.OpenWorkbook(ClassExcelHelper.strFileAddressZhengJuDengJiBaoCunQingDan))
 				{
 					result = false;
 				}
@@ -1065,8 +1028,7 @@ namespace enforceLawSystem.DataClass
 			bool result;
 			try
 			{
-				string fileName = ClassExcelHelper.strFileAddressXianChangBiLu;
-				if (!this.OpenWorkbook(fileName))
+				if (!this.OpenWorkbook(ClassExcelHelper.strFileAddressXianChangBiLu))
 				{
 					result = false;
 				}
@@ -1112,8 +1074,7 @@ namespace enforceLawSystem.DataClass
 			bool result;
 			try
 			{
-				string fileName = ClassExcelHelper.strFileAddressChuFaJieAnBaoGao;
-				if (!this.OpenWorkbook(fileName))
+				if (!this.OpenWorkbook(ClassExcelHelper.strFileAddressChuFaJieAnBaoGao))
 				{
 					result = false;
 				}
@@ -1159,8 +1120,7 @@ namespace enforceLawSystem.DataClass
 			bool result;
 			try
 			{
-				string fileName = ClassExcelHelper.strFileAddressJuanNeiMuLu_GuangXi;
-				if (!this.OpenWorkbook(fileName))
+				if (!this.OpenWorkbook(ClassExcelHelper.strFileAddressJuanNeiMuLu_GuangXi))
 				{
 					result = false;
 				}
@@ -1196,8 +1156,7 @@ namespace enforceLawSystem.DataClass
 			bool result;
 			try
 			{
-				string fileName = ClassExcelHelper.strFileAddressBeiKaoBiao;
-				if (!this.OpenWorkbook(fileName))
+				if (!this.OpenWorkbook(ClassExcelHelper.strFileAddressBeiKaoBiao))
 				{
 					result = false;
 				}
@@ -1231,8 +1190,7 @@ namespace enforceLawSystem.DataClass
 			bool result;
 			try
 			{
-				string fileName = ClassExcelHelper.strFileAddressQiangZhiCuoShiShenPiBiao;
-				if (!this.OpenWorkbook(fileName))
+				if (!this.OpenWorkbook(ClassExcelHelper.strFileAddressQiangZhiCuoShiShenPiBiao))
 				{
 					result = false;
 				}
@@ -1277,8 +1235,7 @@ namespace enforceLawSystem.DataClass
 			bool result;
 			try
 			{
-				string fileName = ClassExcelHelper.strFileAddressQiangZhiCuoShiXianChangBiLu;
-				if (!this.OpenWorkbook(fileName))
+				if (!this.OpenWorkbook(ClassExcelHelper.strFileAddressQiangZhiCuoShiXianChangBiLu))
 				{
 					result = false;
 				}
@@ -1326,8 +1283,7 @@ namespace enforceLawSystem.DataClass
 			bool result;
 			try
 			{
-				string fileName = ClassExcelHelper.strFileAddressXingZhengQiangZhiJieAnBaoGao;
-				if (!this.OpenWorkbook(fileName))
+				if (!this.OpenWorkbook(ClassExcelHelper.strFileAddressXingZhengQiangZhiJieAnBaoGao))
 				{
 					result = false;
 				}
@@ -1370,8 +1326,7 @@ namespace enforceLawSystem.DataClass
 			bool result;
 			try
 			{
-				string fileName = ClassExcelHelper.strFileAddressYanChangKouYaQiXianShenPiBiao;
-				if (!this.OpenWorkbook(fileName))
+				if (!this.OpenWorkbook(ClassExcelHelper.strFileAddressYanChangKouYaQiXianShenPiBiao))
 				{
 					result = false;
 				}
@@ -1415,8 +1370,7 @@ namespace enforceLawSystem.DataClass
 			bool result;
 			try
 			{
-				string fileName = ClassExcelHelper.strFileAddressQiangZhiCuoShiKouYaQingDan;
-				if (!this.OpenWorkbook(fileName))
+				if (!this.OpenWorkbook(ClassExcelHelper.strFileAddressQiangZhiCuoShiKouYaQingDan))
 				{
 					result = false;
 				}
@@ -1433,18 +1387,7 @@ namespace enforceLawSystem.DataClass
 					this.WorkSheet1.Cells[7, 20] = strPartyLeader;
 					// strQiXian is placed before the word for days, so it should hold the number
 					// only.
-					this.WorkSheet1.Cells[8, 1] = string.Concat(new string[]
-					{
-						"    因当事人",
-						strCaseReason,
-						"一案，本机关对",
-						strCaiWu,
-						"实施了",
-						strQiangZhiCuoShi,
-						"的行政强制措施，期限为",
-						strQiXian,
-						"日，扣押车（船）等财物清单如下："
-					});
+					this.WorkSheet1.Cells[8, 1] = "    因当事人" + strCaseReason + "一案，本机关对" + strCaiWu + "实施了" + strQiangZhiCuoShi + "的行政强制措施，期限为" + strQiXian + "日，扣押车（船）等财物清单如下：";
 					this.WorkSheet1.Cells[13, 1] = strXuHao1;
 					this.WorkSheet1.Cells[13, 3] = strZhengJu1;
 					this.WorkSheet1.Cells[13, 12] = strGuiGe1;
