@@ -839,39 +839,22 @@ namespace enforceLawSystem.WenShu
 
         private string getWenShuIDWithOrderNumber()
         {
-            string s;
-            string[] strID;
+            string strOrderNumber;
             string strResult;
 
             if (ClassDepartment.strOrderType == "统一")
             {
-                s = ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.an_jian_shun_xu_hao, 1].PadLeft(5, '0').ToString();
+                strOrderNumber = ClassCustomParameter.strCustomParameter[(int)ClassCustomParameter.ParameterOrder.an_jian_shun_xu_hao, 1].PadLeft(5, '0');
 
-                strID = new string[6];
-                strID[0] = ClassOrderNumber.strOrderNumber[intRowOrderNunber, 0];
-                strID[1] = "〔";
-                strID[2] = ClassOrderNumber.strOrderNumber[0, 0];
-                strID[3] = "〕";
-                strID[4] = s;
-                strID[5] = "号";
-
-                strResult = string.Concat(strID);
+                strResult = ClassOrderNumber.strOrderNumber[intRowOrderNunber, 0] + "〔" + ClassOrderNumber.strOrderNumber[0, 0] + "〕" + strOrderNumber + "号";
             }
             else
             {
                 intOrderNumber = Convert.ToInt32(ClassOrderNumber.strOrderNumber[intRowOrderNunber, 1]) + 1;
 
-                s = intOrderNumber.ToString().PadLeft(5, '0').ToString();
+                strOrderNumber = intOrderNumber.ToString().PadLeft(5, '0');
 
-                strID = new string[6];
-                strID[0] = ClassOrderNumber.strOrderNumber[intRowOrderNunber, 0];
-                strID[1] = "〔";
-                strID[2] = ClassOrderNumber.strOrderNumber[0, 0];
-                strID[3] = "〕";
-                strID[4] = s;
-                strID[5] = "号";
-
-                strResult = string.Concat(strID);
+                strResult = ClassOrderNumber.strOrderNumber[intRowOrderNunber, 0] + "〔" + ClassOrderNumber.strOrderNumber[0, 0] + "〕" + strOrderNumber + "号";
             }
             return strResult;
         }

@@ -447,7 +447,7 @@ namespace enforceLawSystem.WenShu
                 return true;
             }
             else
-                return false; ;
+                return false;
         }
 
         /// <summary>
@@ -621,7 +621,6 @@ namespace enforceLawSystem.WenShu
             combox.Items.Clear();
             string sqlStr = "select wenShuName,wenShuID from wenShuIndex where caseID = '" + toSqlText(strCaseID) + "' and departmentID = '" + toSqlText(classUser._departmentID) + "'";
             DataTable dt = cdb.getDataTabelWithSQL(sqlStr);
-            string strSelect;
             if (dt.Rows.Count > 0)
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
@@ -636,7 +635,6 @@ namespace enforceLawSystem.WenShu
                         }
                         else
                         {
-                            strSelect = dt.Rows[i]["wenShuName"].ToString();
                             combox.Items.Add(dt.Rows[i]["wenShuName"].ToString());
                         }
                     }

@@ -955,8 +955,9 @@ namespace enforceLawSystem.WenShu
             ClassWordHelper classWordHelper1 = new ClassWordHelper();
             // Both party field sets are passed, and the set that does not apply carries the
             // backslash mark from setPartyInfo. The return date goes in as a DateTime, the rest as
-            // trimmed text.
-            bool check = classWordHelper1.printWordTuiHuanCaiWuPingZheng(
+            // trimmed text. The index entry is marked printed only when the print routine returns
+            // true.
+            if (classWordHelper1.printWordTuiHuanCaiWuPingZheng(
 
 
                 this.textBoxPartyName.Text.Trim(),
@@ -1008,9 +1009,7 @@ namespace enforceLawSystem.WenShu
                 this.comboBoxGuiGe6.Text.Trim(),
                 this.textBoxShuLiang6.Text.Trim(),
                 this.textBoxBeiZhu6.Text.Trim()
-                );
-            // The index entry is marked printed only when the print routine returns true.
-            if (check == true)
+                ))
             {
                 //更新文书列表的以打印属性
                 enforceLawSystem.DataClass.ClassWenShuIndex.updateWenShuIndexIsPrint(this.strCaseID, "wenShuTuiHuanCaiWuPingZheng", this.strWenShuGUID, true);
@@ -1098,9 +1097,7 @@ namespace enforceLawSystem.WenShu
                         }
                         else
                         {
-                            string str2 = dataTable1.Rows[i]["wenShuName"].ToString();
-
-                            combox.Items.Add((string)dataTable1.Rows[i]["wenShuName"].ToString());
+                            combox.Items.Add(dataTable1.Rows[i]["wenShuName"].ToString());
                         }
                     }
                 }

@@ -413,7 +413,6 @@ namespace enforceLawSystem.WenShu
                         }
                         else
                         {
-                            string tmpStr = dataTable.Rows[i]["wenShuName"].ToString();
                             combox.Items.Add(dataTable.Rows[i]["wenShuName"].ToString());
                         }
                     }
