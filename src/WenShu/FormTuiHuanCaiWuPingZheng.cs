@@ -125,11 +125,11 @@ namespace enforceLawSystem.WenShu
             this.strWenShuGUID = System.Guid.NewGuid().ToString("B");
             // Column list and value list are positional: 45 columns, and each value below must sit
             // at the same position as its column. partyName takes the text of textBoxDangShiRen.
-            string str1 = "wenShuGUID,caseID,tuiHuanYiJu,dateOfTuiHuan,tuiHuanDiDian,tuiHuanShuoMing,zhiFa1,zhiFa2,baoGuanRen,partyName,dateOfZhiFaQianMing,dateOfBaoGuanRenQianMing,dateOfDangShiRenQianMing,xuHao1,zhengJu1,guiGe1,shuLiang1,beiZhu1,xuHao2,zhengJu2,guiGe2,shuLiang2,beiZhu2,xuHao3,zhengJu3,guiGe3,shuLiang3,beiZhu3,xuHao4,zhengJu4,guiGe4,shuLiang4,beiZhu4,xuHao5,zhengJu5,guiGe5,shuLiang5,beiZhu5,xuHao6,zhengJu6,guiGe6,shuLiang6,beiZhu6,laseEditTime,departmentID";
+            string strFields = "wenShuGUID,caseID,tuiHuanYiJu,dateOfTuiHuan,tuiHuanDiDian,tuiHuanShuoMing,zhiFa1,zhiFa2,baoGuanRen,partyName,dateOfZhiFaQianMing,dateOfBaoGuanRenQianMing,dateOfDangShiRenQianMing,xuHao1,zhengJu1,guiGe1,shuLiang1,beiZhu1,xuHao2,zhengJu2,guiGe2,shuLiang2,beiZhu2,xuHao3,zhengJu3,guiGe3,shuLiang3,beiZhu3,xuHao4,zhengJu4,guiGe4,shuLiang4,beiZhu4,xuHao5,zhengJu5,guiGe5,shuLiang5,beiZhu5,xuHao6,zhengJu6,guiGe6,shuLiang6,beiZhu6,laseEditTime,departmentID";
             // Every text value goes through escapeSql because it is placed between single quotes.
             // Dates and the edit time are written with DateTime.ToString(), so their text follows
             // the machine's current culture format.
-            string str2 = "'" + this.strWenShuGUID + "','" + escapeSql(this.strCaseID) + 
+            string strValues = "'" + this.strWenShuGUID + "','" + escapeSql(this.strCaseID) + 
                 "','" + escapeSql(this.textBoxTuiHuanYiJu.Text.Trim()) +
                 "','" + this.dateTimePicker1.Value.ToString () +
                 "','" + escapeSql(this.textBoxTuiHuanDiDian.Text.Trim()) +
@@ -175,8 +175,8 @@ namespace enforceLawSystem.WenShu
                 "','" + escapeSql(enforceLawSystem.DataClass.classUser._departmentID) +
                "'";
 
-            string strSQlGET = "INSERT INTO wenShuTuiHuanCaiWuPingZheng (" + str1 + ") VALUES (" + str2 + ")";
-            ihelper.executeWithSQL(strSQlGET, true);
+            string strSql = "INSERT INTO wenShuTuiHuanCaiWuPingZheng (" + strFields + ") VALUES (" + strValues + ")";
+            ihelper.executeWithSQL(strSql, true);
             return true;
         }
         private bool updateItem()
@@ -239,13 +239,13 @@ namespace enforceLawSystem.WenShu
         {
             enforceLawSystem.DataClass.ClassDBHelper ihelper = new enforceLawSystem.DataClass.ClassDBHelper();
 
-            string str1 = "wenShuGUID,caseID,tuiHuanDiDian,tuiHuanShuoMing,baoGuanRen,xuHao1,zhengJu1,guiGe1,shuLiang1,beiZhu1,xuHao2,zhengJu2,guiGe2,shuLiang2,beiZhu2,xuHao3,zhengJu3,guiGe3,shuLiang3,beiZhu3,xuHao4,zhengJu4,guiGe4,shuLiang4,beiZhu4,xuHao5,zhengJu5,guiGe5,shuLiang5,beiZhu5,xuHao6,zhengJu6,guiGe6,shuLiang6,beiZhu6,laseEditTime,departmentID";
+            string strFields = "wenShuGUID,caseID,tuiHuanDiDian,tuiHuanShuoMing,baoGuanRen,xuHao1,zhengJu1,guiGe1,shuLiang1,beiZhu1,xuHao2,zhengJu2,guiGe2,shuLiang2,beiZhu2,xuHao3,zhengJu3,guiGe3,shuLiang3,beiZhu3,xuHao4,zhengJu4,guiGe4,shuLiang4,beiZhu4,xuHao5,zhengJu5,guiGe5,shuLiang5,beiZhu5,xuHao6,zhengJu6,guiGe6,shuLiang6,beiZhu6,laseEditTime,departmentID";
             // A template row reuses the document table. The case reason ID goes into the
             // wenShuGUID column and the literal '范文' into caseID, which is how
             // getValueFromDB(strCaseReasonID) finds it again. Only the place, explanation,
             // custodian and six item rows are written. Basis, dates, officers and party names are
             // not part of a template.
-            string str2 = "'" + escapeSql(this.strCaseReasonID) + "','范文','" + 
+            string strValues = "'" + escapeSql(this.strCaseReasonID) + "','范文','" + 
                 escapeSql(this.textBoxTuiHuanDiDian.Text.Trim()) + 
                 "','" + escapeSql(this.textBoxTuiHuanShuoMing.Text.Trim()) +
                 "','" + escapeSql(this.textBoxBaoGuanRen.Text.Trim()) +
@@ -283,8 +283,8 @@ namespace enforceLawSystem.WenShu
                 "','" + escapeSql(enforceLawSystem.DataClass.classUser._departmentID) +
                "'";
 
-            string strSQlGET = "INSERT INTO wenShuTuiHuanCaiWuPingZheng (" + str1 + ") VALUES (" + str2 + ")";
-            ihelper.executeWithSQL(strSQlGET, true);
+            string strSql = "INSERT INTO wenShuTuiHuanCaiWuPingZheng (" + strFields + ") VALUES (" + strValues + ")";
+            ihelper.executeWithSQL(strSql, true);
             return true;
         }
         private bool updateSampleItem()
@@ -1077,12 +1077,11 @@ namespace enforceLawSystem.WenShu
         {
             enforceLawSystem.DataClass.ClassDBHelper classDBHelper1 = new enforceLawSystem.DataClass.ClassDBHelper();
             combox.Items.Clear();
-            string str1;
-            str1 = "select wenShuName,wenShuID from wenShuIndex where caseID = '" +
+            string strSql = "select wenShuName,wenShuID from wenShuIndex where caseID = '" +
                 escapeSql(this.strCaseID) +
                 "' and departmentID = '" + escapeSql(enforceLawSystem.DataClass.classUser._departmentID) +
                 "'";
-            DataTable dataTable1 = classDBHelper1.getDataTabelWithSQL(str1);
+            DataTable dataTable1 = classDBHelper1.getDataTabelWithSQL(strSql);
             if (dataTable1.Rows.Count > 0)
             {
                 for (int i = 0; i < dataTable1.Rows.Count; i++)

@@ -113,12 +113,12 @@ namespace enforceLawSystem.WenShu
             // prints use it as well.
             strWenShuGUID = Guid.NewGuid().ToString("B");
 
-            string strValues = "wenShuGUID,caseID,zhiFaDiDian,beginTimeOfZhiFa,endTimeOfZhiFa,zhiFa1,zhiFaID1,zhiFa2,zhiFaID2,jiLuRen,zhuYaoNeiRong,xianChangRenYuan,dateOfXianChangRenYuan,dateOfZhiFaQianMing,wenShuComment,laseEditTime,departmentID";
+            string strFields = "wenShuGUID,caseID,zhiFaDiDian,beginTimeOfZhiFa,endTimeOfZhiFa,zhiFa1,zhiFaID1,zhiFa2,zhiFaID2,jiLuRen,zhuYaoNeiRong,xianChangRenYuan,dateOfXianChangRenYuan,dateOfZhiFaQianMing,wenShuComment,laseEditTime,departmentID";
             // The column list and the value list must stay in the same order, 17 entries each.
             // Times are written with DateTime.ToString(), so their text follows the current
             // culture. jiLuRen takes its value from comboBoxZhiFa3.
-            string strFields = "'" + escapeSqlText(strWenShuGUID) + "','" + escapeSqlText(strCaseID) + "','" + escapeSqlText(textBoxZhiFaDiDian.Text.Trim()) + "','" + dateTimePicker1.Value.ToString() + "','" + dateTimePicker2.Value.ToString() + "','" + escapeSqlText(comboBoxZhiFa1.Text.Trim()) + "','" + escapeSqlText(textBoxZhiFaID1.Text.Trim()) + "','" + escapeSqlText(comboBoxZhiFa2.Text.Trim()) + "','" + escapeSqlText(textBoxZhiFaID2.Text.Trim()) + "','" + escapeSqlText(comboBoxZhiFa3.Text.Trim()) + "','" + escapeSqlText(richTextBoxZhuYaoNeiRong.Text) + "','" + escapeSqlText(textBoxXianCangRenYuan.Text.Trim()) + "','" + dateTimePicker3.Value.ToString() + "','" + dateTimePicker4.Value.ToString() + "','" + escapeSqlText(textBoxWenShuComment.Text.Trim()) + "','" + DateTime.Now.ToString() + "','" + classUser._departmentID + "'";
-            string strSql = "INSERT INTO wenShuXianChangBiLu (" + strValues + ") VALUES (" + strFields + ")";
+            string strValues = "'" + escapeSqlText(strWenShuGUID) + "','" + escapeSqlText(strCaseID) + "','" + escapeSqlText(textBoxZhiFaDiDian.Text.Trim()) + "','" + dateTimePicker1.Value.ToString() + "','" + dateTimePicker2.Value.ToString() + "','" + escapeSqlText(comboBoxZhiFa1.Text.Trim()) + "','" + escapeSqlText(textBoxZhiFaID1.Text.Trim()) + "','" + escapeSqlText(comboBoxZhiFa2.Text.Trim()) + "','" + escapeSqlText(textBoxZhiFaID2.Text.Trim()) + "','" + escapeSqlText(comboBoxZhiFa3.Text.Trim()) + "','" + escapeSqlText(richTextBoxZhuYaoNeiRong.Text) + "','" + escapeSqlText(textBoxXianCangRenYuan.Text.Trim()) + "','" + dateTimePicker3.Value.ToString() + "','" + dateTimePicker4.Value.ToString() + "','" + escapeSqlText(textBoxWenShuComment.Text.Trim()) + "','" + DateTime.Now.ToString() + "','" + classUser._departmentID + "'";
+            string strSql = "INSERT INTO wenShuXianChangBiLu (" + strFields + ") VALUES (" + strValues + ")";
             helper.executeWithSQL(strSql, true);
 
             return true;
@@ -159,12 +159,12 @@ namespace enforceLawSystem.WenShu
         private bool insertSapleItem()
         {
             ClassDBHelper helper = new ClassDBHelper();
-            string strValues = "wenShuGUID,caseID,zhuYaoNeiRong,laseEditTime,departmentID";
+            string strFields = "wenShuGUID,caseID,zhuYaoNeiRong,laseEditTime,departmentID";
             // Sample rows reuse the record table. wenShuGUID holds the case reason ID and caseID
             // holds the fixed text 范文. getValueFromDB matches on wenShuGUID, so the same lookup
             // finds either a record by its GUID or a sample by its case reason ID.
-            string strFields = "'" + escapeSqlText(strCaseReasonID) + "','范文','" + escapeSqlText(richTextBoxZhuYaoNeiRong.Text) + "','" + DateTime.Now.ToString() + "','" + classUser._departmentID + "'";
-            string strSql = "INSERT INTO wenShuXianChangBiLu (" + strValues + ") VALUES (" + strFields + ")";
+            string strValues = "'" + escapeSqlText(strCaseReasonID) + "','范文','" + escapeSqlText(richTextBoxZhuYaoNeiRong.Text) + "','" + DateTime.Now.ToString() + "','" + classUser._departmentID + "'";
+            string strSql = "INSERT INTO wenShuXianChangBiLu (" + strFields + ") VALUES (" + strValues + ")";
             helper.executeWithSQL(strSql, true);
             return true;
         }
