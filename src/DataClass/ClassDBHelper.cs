@@ -296,8 +296,7 @@ namespace enforceLawSystem.DataClass
                 DbCommand dbCommand = GetSqlStringCommond(sql);
                 // CloseConnection ties the connection to the reader. The caller must close the
                 // reader, and doing so closes the shared connection.
-                DbDataReader dbReader = dbCommand.ExecuteReader(CommandBehavior.CloseConnection);
-                return dbReader;
+                return dbCommand.ExecuteReader(CommandBehavior.CloseConnection);
 
             }
             catch
@@ -419,8 +418,7 @@ namespace enforceLawSystem.DataClass
             {
                 myReader.Close();
                 myReader.Dispose();
-                DateTime dt = new DateTime(1900, 1, 1);
-                return dt;
+                return new DateTime(1900, 1, 1);
             }
         }
 
@@ -440,8 +438,7 @@ namespace enforceLawSystem.DataClass
                 dbCommand.ExecuteNonQuery();
                 // @@identity is read on the same open connection, that is the same session, right
                 // after the insert. So the connection must stay open between the two commands.
-                string strSql2 = "select @@identity";
-                dbCommand = GetSqlStringCommond(strSql2);
+                dbCommand = GetSqlStringCommond("select @@identity");
                 // The identity is parsed as int. A value outside the int range throws and ends up
                 // as the -1 result.
                 int iReturnvalue = int.Parse(dbCommand.ExecuteScalar().ToString());
@@ -542,7 +539,7 @@ namespace enforceLawSystem.DataClass
         {
             // The parameter is found by name, so the name must match the one used when it was
             // added.
-            return (DbParameter)cmd.Parameters[parameterName];
+            return cmd.Parameters[parameterName];
 
         }
 

@@ -260,7 +260,7 @@ namespace enforceLawSystem.DataClass
             barText.Parent = panel;
             barText.BackColor = Color.Transparent;//背景颜色为透明
             barText.Text = waitInfo;//为标签添加显示内容
-            barText.Font = new Font("微软雅黑", (float)14);//设置字体样式
+            barText.Font = new Font("微软雅黑", 14F);//设置字体样式
             barText.ForeColor = Color.Black;//设置字体颜色
             //最后设置标签的坐标点让它显示在panel的中间位置
             barText.Left = panel.Left + (panel.Width - barText.Width) / 2;

@@ -86,8 +86,7 @@ namespace enforceLawSystem.DataClass
             string sqlStrOrderNumber = "update wenShu set orderNumber = '" + iValue + "' where wenShuID = "
                 + iRow + " and departmentID = '" + escapeSqlValue(classUser._departmentID) + "'";
             ClassDBHelper dbHelper = new ClassDBHelper();
-            bool eff = dbHelper.executeWithSQL(sqlStrOrderNumber, true);
-            return eff;
+            return dbHelper.executeWithSQL(sqlStrOrderNumber, true);
         }
 
         private static string escapeSqlValue(string value)

@@ -48,7 +48,6 @@ namespace enforceLawSystem.DataClass
                 System.Text.StringBuilder ret = new System.Text.StringBuilder();
                 byte[] result = msPath.ToArray();
                 foreach (byte b in result) ret.AppendFormat("{0:X2}", b);
-                ret.ToString();
                 return ret.ToString();
             }
             catch

@@ -302,14 +302,12 @@ namespace enforceLawSystem.DataClass
                 }
                 else
                 {
-                    string strT1 = "";
                     myR.Close();
-                    return strT1;
+                    return "";
                 }
             }catch(Exception){
-                string strResult = "";
                 myR.Close();
-                return strResult;
+                return "";
             }
 
         }
