@@ -404,13 +404,13 @@ namespace enforceLawSystem.DataClass
         /// 判断文本框是否为空，和提示语句，聚焦
         /// </summary>
         /// <param name="ctr">文本框</param>
-        /// <param name="ctrXXX">提示语句</param>
+        /// <param name="strMessage">提示语句</param>
         /// <returns></returns>
-        public static bool checkTextIsEmpty(Control ctr, string ctrXXX)
+        public static bool checkTextIsEmpty(Control ctr, string strMessage)
         {
             if (ctr.Text.Trim() == "" || ctr.Text.Trim() == string.Empty)
             {
-                MessageBox.Show(ctrXXX, "提示",
+                MessageBox.Show(strMessage, "提示",
                                 MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 ctr.Focus();
                 return true;
