@@ -331,8 +331,7 @@ namespace enforceLawSystem.DataClass
 		/// </summary>
 		public void AddPageBreak(string rangeStr, int lineNumber)
 		{
-			Microsoft.Office.Interop.Excel.Range hPageBreaks = this.WorkSheet1.get_Range("A" + lineNumber.ToString(), this.oMissing);
-			this.WorkSheet1.HPageBreaks.Add(hPageBreaks);
+			this.WorkSheet1.HPageBreaks.Add(this.WorkSheet1.get_Range("A" + lineNumber.ToString(), this.oMissing));
 		}
 
 		public void AddPageBreak(int lineNumber)
@@ -477,10 +476,9 @@ namespace enforceLawSystem.DataClass
 				}
 				else
 				{
-					Workbooks workbooks = application.Workbooks;
 					// xlWBATWorksheet creates a workbook with exactly one sheet, so index 1 is
 					// always that sheet.
-					Workbook workbook = workbooks.Add(XlWBATemplate.xlWBATWorksheet);
+					Workbook workbook = application.Workbooks.Add(XlWBATemplate.xlWBATWorksheet);
 					Worksheet worksheet = (Worksheet)workbook.Worksheets[1];
 					// Stops at ColumnCount - 1, which leaves out the last grid column. Grid column
 					// i is written to Excel column i + 2 because column 1 is the serial number.
